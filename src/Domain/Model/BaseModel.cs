@@ -1,0 +1,7 @@
+namespace Common.Domain.Model
+{
+    public class BaseModel
+    {
+        public int Id { get; set; }
+    }
+}

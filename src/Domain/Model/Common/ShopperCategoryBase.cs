@@ -1,0 +1,6 @@
+namespace Common.Domain.Model.Common
+{
+    public class ShopperCategoryBase : BaseModel
+    {
+    }
+}
